@@ -25,9 +25,12 @@ public class Shake : MonoBehaviour
 	public void Update () {
 		PlayerStatus  =  PlayerPrefs.GetInt("Player Control");
 
-		// Player is static, so the load happens on the Update after the click.
+		// Player is static, so the load happens on the Update after the click; it is cleared as
+		// the load starts, so that entering this scene again stays here.
 		if(Swipe.Player == 1)
-
+		{
+			Swipe.Player = 0;
 			Application.LoadLevel(2);
+		}
 	}
 }

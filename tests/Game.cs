@@ -11,6 +11,7 @@ using Xunit;
 /// </summary>
 public abstract class Game : IDisposable
 {
+	protected const float Z = -45.26f;
 	StringWriter output = new StringWriter();
 
 	protected Game()
@@ -35,6 +36,9 @@ public abstract class Game : IDisposable
 		foreach (string command in commands)
 			Program.Command(command);
 	}
+
+	/// <summary>From the menu through the settings into level 2, steering by Swipe or Shake.</summary>
+	protected static void Round(string steering) => Run("hover Setting", "click", "hover " + steering, "click");
 
 	protected static Vector3 Position(string name) => GameObject.Find(name).transform.position;
 
