@@ -17,10 +17,11 @@ public class Submit : MonoBehaviour
 	public GUISkin guiSkin1;
 	public int Win;
 	/// <summary>
-	/// Score, Status and Pbutton are static and outlive scene reloads, so each round resets them. A
-	/// missing saved best reads 0.
+	/// Paused, Score, Status and Pbutton are static and outlive scene reloads, so each round resets
+	/// them. A missing saved best reads 0.
 	/// </summary>
 	public void Awake () {
+		Paused = false;
 		HighScore= PlayerPrefs.GetInt("Score");
 		Pbutton = 0;
 		Status=0;
