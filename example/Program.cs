@@ -109,7 +109,7 @@ public static class Program
 		score.AppleSound = Clip("apple");
 		score.OrangeSound = Clip("orange");
 		Ground();
-		new GameObject("Score Text").AddComponent<GUIText>();
+		new GameObject("Score Text").AddComponent<GUIText>().text = "0";
 		new GameObject("Warning Text").AddComponent<GUIText>();
 		new GameObject("Restart").AddComponent<Restart>();
 		Button<Exit>("Back");

@@ -14,8 +14,10 @@ public class Score : MonoBehaviour
 
 	public void Awake () {
 
-		// Resets the timeScale of 0 left behind when an orange ended the previous round.
+		// Resets the timeScale of 0 and the static Paused left behind when an orange ended the
+		// previous round.
 		Time.timeScale=1;
+		Paused = false;
 		CurrentScore = 0;
 		stringToEdit = CurrentScore + "";
 	}
