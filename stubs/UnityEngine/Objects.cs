@@ -35,7 +35,7 @@ namespace UnityEngine
 		public static List<GameObject> live = new List<GameObject>();
 		public string tag = "Untagged";
 		public Transform transform;
-		public List<Component> components = new List<Component>();
+		internal List<Component> components = new List<Component>();
 
 		/// <summary>A new object joins the scene at once, as in the engine.</summary>
 		public GameObject(string name)
@@ -52,7 +52,7 @@ namespace UnityEngine
 		public GUIText guiText => GetComponent<GUIText>();
 		public static GameObject Find(string name) => live.Find(g => g.name == name);
 
-		public Component Add(Component component)
+		internal Component Add(Component component)
 		{
 			component.gameObject = this;
 			components.Add(component);
