@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves down in OnGUI, which can run several times per frame.
+/// Moves down once per frame, in OnGUI's repaint pass (OnGUI itself can run several times per frame).
 /// </summary>
 public class DescendMover : MonoBehaviour
 {
@@ -9,7 +9,7 @@ public class DescendMover : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		if( GUI.enabled ) {
+		if( GUI.enabled && Event.current.type == EventType.Repaint ) {
 			// Scaled by deltaTime, so the object stops while timeScale is zero.
 			transform.Translate( -Vector3.up * speed * Time.deltaTime );
 		}

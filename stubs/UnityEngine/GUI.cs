@@ -6,6 +6,15 @@ namespace UnityEngine
 {
 	public class GUILayoutOption { }
 
+	public enum EventType { Repaint }
+
+	// The one OnGUI pass a frame that the stand-in runs is the repaint pass.
+	public class Event
+	{
+		public static Event current = new Event();
+		public EventType type = EventType.Repaint;
+	}
+
 	public static class GUI
 	{
 		public static bool enabled = true, changed;
