@@ -30,9 +30,8 @@ public class Pause : MonoBehaviour
 
 	public void OnGUI () {
 
-		bool Bool = true;
 		// Hidden while Submit's end-of-round panel is showing (Pbutton 1).
-		if (Hold == Bool && Submit.Pbutton != 1)
+		if (Hold && Submit.Pbutton != 1)
 		{
 			GUI.skin = guiSkin;
 			GUILayout.BeginArea(new Rect (0, 0, Screen.width, Screen.height));

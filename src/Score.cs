@@ -53,9 +53,7 @@ public class Score : MonoBehaviour
 	}
 
 	public void OnGUI () {
-		bool Bool = true;
-
-		if ( Paused == Bool)
+		if (Paused)
 		{
 			// Close becomes 1 after a right answer, which hides the text box.
 			if (Close <=0)

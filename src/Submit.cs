@@ -53,8 +53,7 @@ public class Submit : MonoBehaviour
 	}
 	public void OnGUI () {
 
-		bool Bool = true;
-		if (Paused == Bool)
+		if (Paused)
 		{
 			// Pbutton 1 makes Pause hide its menu over this panel.
 			Pbutton = 1;
