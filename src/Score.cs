@@ -38,16 +38,12 @@ public class Score : MonoBehaviour
 		}
 
 		// Looked up by name on every trigger, so the object must be named "Score Text".
-		GameObject myText = GameObject.Find("Score Text");
-		GUIText s = myText.guiText;
-		s.text = CurrentScore + "";
+		GameObject.Find("Score Text").guiText.text = CurrentScore + "";
 	}
 
 	public void Restart()
 	{
-		GameObject myText = GameObject.Find("Warning Text");
-		GUIText bb = myText.guiText;
-		bb.text = " Worng Catch";
+		GameObject.Find("Warning Text").guiText.text = " Worng Catch";
 		Paused=true;
 		Time.timeScale=0;
 	}
@@ -75,9 +71,7 @@ public class Score : MonoBehaviour
 			// Exact string match: a score of 7 accepts only "7", with no spaces.
 			if ( stringToEdit == CurrentScore + "" )
 			{
-				GameObject myText = GameObject.Find("Score Text");
-				GUIText bb = myText.guiText;
-				bb.text = "Correct";
+				GameObject.Find("Score Text").guiText.text = "Correct";
 				Close = 1;
 				GUI.skin = guiSkin;
 
