@@ -34,14 +34,14 @@ public class Score : MonoBehaviour
 		if(hit.gameObject.tag == "Orange" ){
 			audio.PlayOneShot (OrangeSound);
 			// An orange freezes time and opens the answer box in OnGUI.
-			Restart();
+			EndRound();
 		}
 
 		// Looked up by name on every trigger, so the object must be named "Score Text".
 		GameObject.Find("Score Text").guiText.text = CurrentScore + "";
 	}
 
-	public void Restart()
+	public void EndRound()
 	{
 		GameObject.Find("Warning Text").guiText.text = " Worng Catch";
 		Paused=true;

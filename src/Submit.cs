@@ -39,10 +39,10 @@ public class Submit : MonoBehaviour
 		}
 		// An orange freezes time, and OnGUI then shows the question panel.
 		if (hit.gameObject.tag == "Orange")
-			Restart();
+			EndRound();
 	}
 
-	public void Restart()
+	public void EndRound()
 	{
 		Paused=true;
 		Time.timeScale=0;
